@@ -35,7 +35,7 @@ namespace Android
 				Console.WriteLine ("> " + line);
 				string[] words = line.Split (' ', 3);
 				if (words[0] == "tap") {
-					buttons.FirstOrDefault (button => button.Text == line.Substring (4))?.SendClicked ();
+					buttons.FirstOrDefault (button => line == "tap " + button.Text)?.SendClicked ();
 				} else if (words[0] == "type" && words.Length == 3 && int.TryParse (words[1], out int n) && n >= 1 && n <= entries.Count) {
 					entries[n - 1].Text = words[2];
 				} else if (line == "back") {
