@@ -47,7 +47,7 @@ namespace RulingSpanCalculator
 
 			// Ruling span = sqrt(sum of cubes / total). Spans 100 and 200: (1,000,000 + 8,000,000)
 			// / 300 = 30,000, so the ruling span is about 173.21. An empty or all-zero list gives
-			// 0/0, which is NaN.
+			// 0/0, which is NaN, so an error is shown in place of the quotient, ruling span and max span.
 			double quotient = sumOfCubes / totalLength;
 			double rulingSpan = Math.Sqrt (quotient);
 
@@ -66,7 +66,7 @@ namespace RulingSpanCalculator
 				}
 			}
 
-			// labelError stays empty when no span exceeds the max.
+			// labelError stays empty when no span exceeds the max and the lengths don't add up to zero.
 			if (spanExceeded) {
 				labelError.Text = sb.ToString ();
 			}
@@ -77,6 +77,10 @@ namespace RulingSpanCalculator
 			string quotientString = string.Format ("Quotient: {0}", quotient);
 			string rulingSpanString = string.Format ("Ruling Span: {0}'", Math.Round (rulingSpan, 2));
 			string maxSpanString = string.Format ("Max Span Length\n(125% of ruling span): {0}'", maxSpan);
+			if (totalLength == 0) {
+				labelError.Text = "The span lengths add up to zero, so there is no ruling span.";
+				quotientString = rulingSpanString = maxSpanString = "";
+			}
 
 			labelCubedSum.Text = cubedString;
 			labelSpansSum.Text = spanString;

@@ -105,12 +105,13 @@ namespace RulingSpanCalculator.Tests
 		}
 
 		[Fact]
-		public void NoSpansGiveANaNRulingSpan ()
+		public void NoSpansGiveAnErrorInsteadOfANaNRulingSpan ()
 		{
 			Tap ("Remove Span");
 			Tap ("Remove Span");
 			Tap ("Calculate");
-			Assert.Equal ("Ruling Span: NaN'", Result ("labelRulingSpan").Text);
+			Assert.Equal ("The span lengths add up to zero, so there is no ruling span.", Result ("labelError").Text);
+			Assert.Equal ("", Result ("labelRulingSpan").Text);
 		}
 	}
 }
