@@ -85,7 +85,7 @@ namespace RulingSpanCalculator
 			labelCubedSum.Text = cubedString;
 			labelSpansSum.Text = spanString;
 			labelQuotient.Text = quotientString;
-			lableSpansCubed.FormattedText = spansCubed;
+			labelSpansCubed.FormattedText = spansCubed;
 			labelRulingSpan.Text = rulingSpanString;
 			labelMaxRulingSpan.Text = maxSpanString;
 

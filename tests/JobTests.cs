@@ -98,7 +98,7 @@ namespace RulingSpanCalculator.Tests
 		{
 			Tap ("Add Span");
 			Tap ("Calculate");
-			var zero = Result ("lableSpansCubed").FormattedText.Spans[3];
+			var zero = Result ("labelSpansCubed").FormattedText.Spans[3];
 			Assert.Equal ("Span 3: 0 (not used, zero value) ", zero.Text);
 			Assert.Equal (Color.Red, zero.ForegroundColor);
 			Assert.Equal ("Sum: 300", Result ("labelSpansSum").Text);
