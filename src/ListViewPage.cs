@@ -11,7 +11,7 @@ namespace RulingSpanCalculator
         /// Mirrors data.Count and gives the index for the next entry, so add and remove must change
         /// both together.
         /// </summary>
-        int _i;
+        int spanCount;
         private ObservableCollection<Data> data;
 
         public ListViewPage()
@@ -19,11 +19,11 @@ namespace RulingSpanCalculator
             InitializeComponent();
             data = new ObservableCollection<Data>();
 
-            while (_i < 2)
+            while (spanCount < 2)
             {
                 // Presets are 100 at index 0 and 200 at index 1.
-                data.Add(new Data((_i + 1) * 100d, _i));
-                _i++;
+                data.Add(new Data((spanCount + 1) * 100d, spanCount));
+                spanCount++;
             }
             
             listView.ItemsSource = data;
@@ -31,17 +31,17 @@ namespace RulingSpanCalculator
 
         private void AddButtonClicked(object sender, EventArgs args)
         {
-            data.Add(new Data(0d, _i));
-            _i++;
+            data.Add(new Data(0d, spanCount));
+            spanCount++;
         }
         
         private void RemoveButtonClicked(object sender, EventArgs args)
         {
             // With no entries this does nothing; otherwise the last entry is removed.
-            if (_i != 0)
+            if (spanCount != 0)
             {
-                _i--;
-                data.RemoveAt(_i);
+                spanCount--;
+                data.RemoveAt(spanCount);
             }
         }
 
